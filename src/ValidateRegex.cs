@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 public class Validate
 {
@@ -8,6 +9,7 @@ public class Validate
     /// </summary>
     public static void USZipCode(string userInput)
     {
+        Match(userInput, @"^[0-9]{5}(-[0-9]{4})?\z");
     }
     public static void USPhoneNumber(string userInput)
     {
@@ -18,6 +20,12 @@ public class Validate
     public static void EmailAddress(string userInput)
     {
     }      
+
+    private static void Match(string userInput, string pattern)
+    {
+        if (!Regex.IsMatch(userInput, pattern))
+            throw new ValidationException(userInput + " is malformed.");
+    }
 }
 
 public class ValidationException : Exception
