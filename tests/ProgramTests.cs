@@ -45,4 +45,26 @@ public class ProgramTests
             new[] { "1234", "123456", "12345-678", "1234a", " 12345", "", "12345\n" });
         Assert.Contains("1234a", Assert.Throws<ValidationException>(() => Validate.USZipCode("1234a")).Message);
     }
+
+    [Fact]
+    public void USPhoneNumber()
+    {
+        Check("USPhoneNumber", new[] { "5551234567", "555-123-4567", "555.123.4567", "555 123 4567", "(555) 123-4567",
+                "(555)123-4567", "+1 555-123-4567", "1-555-123-4567" },
+            new[] { "123-4567", "555-123-456", "555-1234-567", "(555 123-4567", "555-123-456a", "" });
+    }
+
+    [Fact]
+    public void Currency()
+    {
+        Check("Currency", new[] { "$1,234.56", "1234.56", "$5", "0.99", "$1,000,000" },
+            new[] { "$1,23.45", "12.345", "1.2", "1,2345", "$", "$12a", "" });
+    }
+
+    [Fact]
+    public void EmailAddress()
+    {
+        Check("EmailAddress", new[] { "user@example.com", "first.last+tag@mail.example.org", "a_b-c@sub.example.co.uk" },
+            new[] { "user@", "@example.com", "user@example", "user name@example.com", "user@@example.com", "user@example.c", "" });
+    }
 }
